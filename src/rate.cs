@@ -1,0 +1,25 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class rate : MonoBehaviour
+{
+	/// <summary>
+	/// Red while hovered, white after leaving; both events need a collider.
+	/// </summary>
+	public virtual void OnMouseEnter()
+	{
+		((Component)this).renderer.material.color = Color.red;
+	}
+
+	public virtual void OnMouseExit()
+	{
+		((Component)this).renderer.material.color = Color.white;
+	}
+
+	public virtual void OnMouseUp()
+	{
+		Application.OpenURL("market://details?id=com.example.policecarsimulator");
+	}
+}

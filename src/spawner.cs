@@ -1,0 +1,26 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class spawner : MonoBehaviour
+{
+	public Transform Enemy;
+
+	private float Timer;
+
+	public virtual void Awake()
+	{
+		Timer = Time.time + (float)1;
+	}
+
+	public virtual void Update()
+	{
+		// First enemy spawns about 1 s after Awake, then every 10 s.
+		if (!(Timer >= Time.time))
+		{
+			UnityEngine.Object.Instantiate(Enemy, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			Timer = Time.time + (float)10;
+		}
+	}
+}

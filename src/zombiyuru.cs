@@ -1,0 +1,18 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class zombiyuru : MonoBehaviour
+{
+	public NavMeshAgent araba;
+
+	public Transform hedef;
+
+	public virtual void Update()
+	{
+		// Reset every frame so the agent keeps following a moving hedef.
+		araba.destination = hedef.position;
+		((Component)this).animation.Play("run");
+	}
+}
