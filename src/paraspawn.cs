@@ -20,10 +20,10 @@ public class paraspawn : MonoBehaviour
 		int i = 0;
 		while (i < maxspawn)
 		{
-			yield return new WaitForSeconds((float)10);
+			yield return new WaitForSeconds(10);
 			GameObject clone = (GameObject)UnityEngine.Object.Instantiate(SpawnObject, spawnPoint.transform.position, spawnPoint.transform.rotation);
 			// Uncollected drops vanish 10 seconds after spawning.
-			UnityEngine.Object.Destroy(clone, (float)10);
+			UnityEngine.Object.Destroy(clone, 10);
 			i++;
 		}
 	}

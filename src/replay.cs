@@ -9,12 +9,12 @@ public class replay : MonoBehaviour
 
 	public virtual void OnMouseEnter()
 	{
-		((Component)this).renderer.material.color = Color.red;
+		renderer.material.color = Color.red;
 	}
 
 	public virtual void OnMouseExit()
 	{
-		((Component)this).renderer.material.color = Color.white;
+		renderer.material.color = Color.white;
 	}
 
 	public virtual void OnMouseUp()

@@ -14,8 +14,8 @@ public class score : MonoBehaviour
 		// Only instantiated para objects count, since the clone name must match exactly.
 		if (other.gameObject.name == "para(Clone)")
 		{
-			((Component)this).audio.PlayOneShot(Sound);
-			((Component)this).audio.volume = 0.2f;
+			audio.PlayOneShot(Sound);
+			audio.volume = 0.2f;
 			// Each pickup adds 5, so four pickups show 20.
 			ac += 5;
 			UnityEngine.Object.Destroy(other.gameObject);
@@ -27,6 +27,6 @@ public class score : MonoBehaviour
 		GUI.skin.box.fontSize = 28;
 		GUI.skin.box.wordWrap = false;
 		GUI.skin.box.normal.textColor = Color.white;
-		GUI.Box(new Rect((float)10, (float)10, (float)250, (float)40), RuntimeServices.op_Addition("Coins : ", ac));
+		GUI.Box(new Rect(10, 10, 250, 40), RuntimeServices.op_Addition("Coins : ", ac));
 	}
 }

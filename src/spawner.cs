@@ -11,7 +11,7 @@ public class spawner : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		Timer = Time.time + (float)1;
+		Timer = Time.time + 1;
 	}
 
 	public virtual void Update()
@@ -19,8 +19,8 @@ public class spawner : MonoBehaviour
 		// First enemy spawns about 1 s after Awake, then every 10 s.
 		if (!(Timer >= Time.time))
 		{
-			UnityEngine.Object.Instantiate(Enemy, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			Timer = Time.time + (float)10;
+			UnityEngine.Object.Instantiate(Enemy, transform.position, transform.rotation);
+			Timer = Time.time + 10;
 		}
 	}
 }

@@ -13,7 +13,7 @@ public class spawntest : MonoBehaviour
 	{
 		if (col.gameObject.name == "Player")
 		{
-			yield return new WaitForSeconds((float)5);
+			yield return new WaitForSeconds(5);
 		}
 	}
 }

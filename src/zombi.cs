@@ -21,7 +21,7 @@ public class zombi : MonoBehaviour
 	{
 		if (other.gameObject.name == "zombi(Clone)" && other.name == "zombi(Clone)")
 		{
-			((Component)this).audio.PlayOneShot(carpmases);
+			audio.PlayOneShot(carpmases);
 			arabanincani -= 5;
 			Debug.Log("hee");
 			// Destroying the hitter stops one clone hitting twice.
@@ -46,6 +46,6 @@ public class zombi : MonoBehaviour
 		GUI.skin.box.fontSize = 28;
 		GUI.skin.box.wordWrap = false;
 		GUI.skin.box.normal.textColor = Color.white;
-		GUI.Box(new Rect((float)10, (float)50, (float)250, (float)40), RuntimeServices.op_Addition("Life : ", arabanincani));
+		GUI.Box(new Rect(10, 50, 250, 40), RuntimeServices.op_Addition("Life : ", arabanincani));
 	}
 }

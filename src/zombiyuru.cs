@@ -13,6 +13,6 @@ public class zombiyuru : MonoBehaviour
 	{
 		// Reset every frame so the agent keeps following a moving hedef.
 		araba.destination = hedef.position;
-		((Component)this).animation.Play("run");
+		animation.Play("run");
 	}
 }
