@@ -10,8 +10,7 @@ public class load : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start()
 	{
-		AsyncOperation async = Application.LoadLevelAsync("minicar");
-		yield return async;
+		yield return Application.LoadLevelAsync("minicar");
 		Debug.Log("Loading complete");
 	}
 }

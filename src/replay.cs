@@ -19,9 +19,8 @@ public class replay : MonoBehaviour
 
 	public virtual void OnMouseUp()
 	{
-		bool expected = true;
 		// When isQuit is true the app quits; otherwise scene 0 reloads.
-		if (isQuit == expected)
+		if (isQuit)
 		{
 			Application.Quit();
 		}
