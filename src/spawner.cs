@@ -17,7 +17,7 @@ public class spawner : MonoBehaviour
 	public virtual void Update()
 	{
 		// First enemy spawns about 1 s after Awake, then every 10 s.
-		if (!(Timer >= Time.time))
+		if (Timer < Time.time)
 		{
 			UnityEngine.Object.Instantiate(Enemy, transform.position, transform.rotation);
 			Timer = Time.time + 10;
