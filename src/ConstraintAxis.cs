@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 
 /// <summary>
 /// Declared order gives X, Y, Z underlying values 0, 1, 2.
